@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
 public class Scene
@@ -57,7 +58,15 @@ public class Scene
         {
             return "Type: <object> <method> [number], the objects being " + string.Join(" ", Objects.Keys);
         }
-        obj.SendMessage(words[1], words.Length > 2 ? int.Parse(words[2]) : null);
+        if (words[1] == "OnDrag")
+        {
+            // Unity's event system hands a drag to the object's IDragHandler, not by the method's name.
+            obj.GetComponent<IDragHandler>()?.OnDrag(new PointerEventData());
+        }
+        else
+        {
+            obj.SendMessage(words[1], words.Length > 2 ? int.Parse(words[2]) : null);
+        }
         foreach (GameObject each in Objects.Values)
         {
             each.SendMessage("Update");

@@ -6,7 +6,7 @@ using UnityEngine.EventSystems;
 /// Swaps a UI Image between BtnSprites[0] (normal) and [1] (hovered or dragged); BtnSprites needs
 /// at least two entries.
 /// </summary>
-public class Guide : MonoBehaviour
+public class Guide : MonoBehaviour, IDragHandler
 {  
     public Sprite[] BtnSprites;
     private Image m_Image;

@@ -134,4 +134,9 @@ namespace UnityEngine.EventSystems
     public class PointerEventData
     {
     }
+
+    public interface IDragHandler
+    {
+        void OnDrag(PointerEventData eventData);
+    }
 }

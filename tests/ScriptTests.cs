@@ -99,11 +99,12 @@ public class ScriptTests
     }
 
     [Fact]
-    public void Guide_ShowsHoverAndNormal()
+    public void Guide_ShowsHoverWhenEnteredOrDragged()
     {
         Assert.Equal("Guide: normal", m_Scene.Show("Guide"));
         Assert.Equal("Guide: hover", m_Scene.Send("Guide OnMouseEnter"));
         Assert.Equal("Guide: normal", m_Scene.Send("Guide OnMouseExit"));
+        Assert.Equal("Guide: hover", m_Scene.Send("Guide OnDrag"));
     }
 
     [Fact]
