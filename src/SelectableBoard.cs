@@ -80,8 +80,7 @@ public class SelectableBoard : MonoBehaviour
     }
 
     /// <summary>
-    /// Reshuffles InBox and repaints, but bSelected is left as it is, so a tile highlighted before
-    /// stays flagged while it shows a normal sprite.
+    /// Reshuffles InBox and repaints each slot with its normal sprite, clearing its highlight flag.
     /// </summary>
     public void ReNew()
     {
@@ -89,6 +88,7 @@ public class SelectableBoard : MonoBehaviour
         for (int i = 0; i < 16; i++)
         {
             m_Image[i].sprite = Sprites[InBox[i]];
+            bSelected[i] = false;
         }
     }
 

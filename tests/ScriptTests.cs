@@ -72,8 +72,11 @@ public class ScriptTests
         m_Scene.Send("SelectableBoard OnSelect 5");
         AssertShows("SelectableBoard", inBox);
 
+        m_Scene.Send("SelectableBoard OnSelect 5");
         m_Scene.Send("SelectableBoard ReNew");
         AssertShows("SelectableBoard", inBox);
+        m_Scene.Send("SelectableBoard OnSelect 5");
+        Assert.Equal("pic" + inBox[5] + "*", Looks("SelectableBoard")[5]);
 
         m_Scene.Send("SelectableBoard GameOver");
         Assert.True(m_Scene.Quit);
